@@ -18,10 +18,10 @@ public static class IFilterNotBetweenExtensions
     /// </summary>
     public static IFilter NotBetween<TClass, TPropertyType>(this IFilter filter, Expression<Func<TClass, TPropertyType>> propertyExpression, TPropertyType[] value, IFilterStatementOptions options, Connector connector) where TClass : class
     {
-        IFilterConnection filerConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
+        IFilterConnection filterConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
         // Only Connector.Or chains with Or. Any other connector value, including one not defined
         // in the enum, falls through to And.
-        return connector != Connector.Or ? filerConnection.And() : filerConnection.Or();
+        return connector != Connector.Or ? filterConnection.And() : filterConnection.Or();
     }
 
     public static IFilter NotBetween<TClass, TPropertyType>(this IFilter filter, Expression<Func<TClass, TPropertyType>> propertyExpression, TPropertyType value, TPropertyType value2, IFilterStatementOptions options, Connector connector) where TClass : class
@@ -85,9 +85,9 @@ public static class IFilterNotBetweenExtensions
     /// </summary>
     public static IFilter NotBetween<TPropertyType>(this IFilter filter, string propertyExpression, TPropertyType[] value, IFilterStatementOptions options, Connector connector)
     {
-        IFilterConnection filerConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
+        IFilterConnection filterConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
         // Same rule as the lambda form: only Or gives Or, and every other value gives And.
-        return connector != Connector.Or ? filerConnection.And() : filerConnection.Or();
+        return connector != Connector.Or ? filterConnection.And() : filterConnection.Or();
     }
 
     public static IFilter NotBetween<TPropertyType>(this IFilter filter, string propertyExpression, TPropertyType value, TPropertyType value2, IFilterStatementOptions options, Connector connector)

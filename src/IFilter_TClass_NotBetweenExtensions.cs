@@ -18,10 +18,10 @@ public static class IFilter_TClass_NotBetweenExtensions
     /// </summary>
     public static IFilter<TClass> NotBetween<TClass, TPropertyType>(this IFilter<TClass> filter, Expression<Func<TClass, TPropertyType>> propertyExpression, TPropertyType[] value, IFilterStatementOptions options, Connector connector) where TClass : class
     {
-        IFilterConnection<TClass> filerConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
+        IFilterConnection<TClass> filterConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
         // Only Connector.Or chains with Or. Every other value gives And, and the result is an
         // IFilter<TClass> that is ready for the next condition.
-        return connector != Connector.Or ? filerConnection.And() : filerConnection.Or();
+        return connector != Connector.Or ? filterConnection.And() : filterConnection.Or();
     }
 
     /// <summary>
@@ -84,9 +84,9 @@ public static class IFilter_TClass_NotBetweenExtensions
     /// </summary>
     public static IFilter<TClass> NotBetween<TClass, TPropertyType>(this IFilter<TClass> filter, string propertyExpression, TPropertyType[] value, IFilterStatementOptions options, Connector connector) where TClass : class
     {
-        IFilterConnection<TClass> filerConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
+        IFilterConnection<TClass> filterConnection = filter.Add(propertyExpression, new Operations.NotBetween(), value, options);
         // Any connector other than Or results in And.
-        return connector != Connector.Or ? filerConnection.And() : filerConnection.Or();
+        return connector != Connector.Or ? filterConnection.And() : filterConnection.Or();
     }
 
     public static IFilter<TClass> NotBetween<TClass, TPropertyType>(this IFilter<TClass> filter, string propertyExpression, TPropertyType value, TPropertyType value2, IFilterStatementOptions options, Connector connector) where TClass : class
