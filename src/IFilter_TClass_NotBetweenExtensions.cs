@@ -79,8 +79,8 @@ public static class IFilter_TClass_NotBetweenExtensions
 
     #region propertyExpression string with options
     /// <summary>
-    /// For the string form, TClass cannot be inferred from the arguments, so both type arguments
-    /// must be written out at the call site. The property name is not checked against TClass here.
+    /// For the string form, TClass is inferred from the receiver and TPropertyType from the bounds.
+    /// The property name is not checked against TClass here.
     /// </summary>
     public static IFilter<TClass> NotBetween<TClass, TPropertyType>(this IFilter<TClass> filter, string propertyExpression, TPropertyType[] value, IFilterStatementOptions options, Connector connector) where TClass : class
     {

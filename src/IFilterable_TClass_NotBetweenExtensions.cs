@@ -84,7 +84,7 @@ public static class IFilterable_TClass_NotBetweenExtensions
     }
 
     /// <summary>
-    /// String-based variant: TClass still has to be supplied, since it cannot be inferred from a
+    /// String-based variant: TClass comes from the receiver, since it cannot be inferred from a
     /// property name.
     /// </summary>
     public static IFilterable<TClass> NotBetween<TClass, TPropertyType>(this IFilterable<TClass> filter, string propertyExpression, TPropertyType[] value, IFilterStatementOptions? options, Connector connector)
