@@ -15,11 +15,11 @@ public static class IQueryFilterableNotBetweenExtensions
     /// </summary>
     public static Api.IQueryFilterable NotBetween<TClass, TPropertyType>(this Api.IQueryFilterable filter, Expression<Func<TClass, TPropertyType>> propertyExpression, TPropertyType[] value, Api.IFilterStatementOptions? options, Connector connector) where TClass : class
     {
-        var statement = filter.Add(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add(propertyExpression, new NotBetween(), value, options);
 
         // Any connector other than And falls through to Or, so a new Connector value would be
         // treated as Or here.
-        return connector == Connector.And ? statement.And() : statement.Or();
+        return connector == Connector.And ? connection.And() : connection.Or();
     }
     
     /// <summary>
@@ -78,10 +78,10 @@ public static class IQueryFilterableNotBetweenExtensions
     /// </summary>
     public static Api.IQueryFilterable NotBetween<TPropertyType>(this Api.IQueryFilterable filter, string propertyExpression, TPropertyType[] value, Api.IFilterStatementOptions? options, Connector connector)
     {
-        var statement = filter.Add(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add(propertyExpression, new NotBetween(), value, options);
 
         // As in the expression form, every connector other than And is treated as Or.
-        return connector == Connector.And ? statement.And() : statement.Or();
+        return connector == Connector.And ? connection.And() : connection.Or();
     }
 
     public static Api.IQueryFilterable NotBetween<TPropertyType>(this Api.IQueryFilterable filter, string propertyExpression, TPropertyType value, TPropertyType value2, Api.IFilterStatementOptions? options, Connector connector)

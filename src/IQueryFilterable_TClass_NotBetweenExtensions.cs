@@ -15,10 +15,10 @@ public static class IQueryFilterable_TClass_NotBetweenExtensions
     /// </summary>
     public static Api.IQueryFilterable<TClass> NotBetween<TClass, TPropertyType>(this Api.IQueryFilterable<TClass> filter, Expression<Func<TClass, TPropertyType>> propertyExpression, TPropertyType[] value, Api.IFilterStatementOptions? options, Connector connector) where TClass : class
     {
-        var statement = filter.Add(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add(propertyExpression, new NotBetween(), value, options);
 
         // A connector value other than And is treated as Or.
-        return connector == Connector.And ? statement.And() : statement.Or();
+        return connector == Connector.And ? connection.And() : connection.Or();
     }
     
     /// <summary>
@@ -74,10 +74,10 @@ public static class IQueryFilterable_TClass_NotBetweenExtensions
     /// </summary>
     public static Api.IQueryFilterable<TClass> NotBetween<TClass, TPropertyType>(this Api.IQueryFilterable<TClass> filter, string propertyExpression, TPropertyType[] value, Api.IFilterStatementOptions? options, Connector connector) where TClass : class
     {
-        var statement = filter.Add(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add(propertyExpression, new NotBetween(), value, options);
 
         // Every connector except And falls through to Or.
-        return connector == Connector.And ? statement.And() : statement.Or();
+        return connector == Connector.And ? connection.And() : connection.Or();
     }
 
     /// <summary>

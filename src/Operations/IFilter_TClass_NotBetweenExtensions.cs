@@ -18,13 +18,13 @@ public static class IFilter_TClass_NotBetweenExtensions
     {
         // Add returns the connection. The connector is applied right away, so the caller gets back
         // a filter ready for the next condition.
-        var filterAndOrConnector = filter.Add(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add(propertyExpression, new NotBetween(), value, options);
 
         // Any connector other than Or links with And, including a value outside the enum.
         if (connector != Connector.Or)
-            return filterAndOrConnector.And();
+            return connection.And();
 
-        return filterAndOrConnector.Or();
+        return connection.Or();
     }
 
     public static IFilter<TClass> NotBetween<TClass, TPropertyType>(this IFilter<TClass> filter,
@@ -104,12 +104,12 @@ public static class IFilter_TClass_NotBetweenExtensions
         IFilterStatementOptions? options,
         Connector connector) where TClass : class
     {
-        var filterAndOrConnector = filter.Add<TPropertyType>(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add<TPropertyType>(propertyExpression, new NotBetween(), value, options);
 
         if (connector != Connector.Or)
-            return filterAndOrConnector.And();
+            return connection.And();
 
-        return filterAndOrConnector.Or();
+        return connection.Or();
     }
 
     public static IFilter<TClass> NotBetween<TClass, TPropertyType>(this IFilter<TClass> filter,

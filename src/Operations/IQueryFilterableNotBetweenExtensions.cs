@@ -19,14 +19,14 @@ public static class IQueryFilterableNotBetweenExtensions
         IFilterStatementOptions? options,
         Connector connector) where TClass : class
     {
-        var filterAndOrConnector = filter.Add(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add(propertyExpression, new NotBetween(), value, options);
 
         // Only Connector.Or yields Or. Every other value yields And, including one outside the
         // enum.
         if (connector != Connector.Or)
-            return filterAndOrConnector.And();
+            return connection.And();
 
-        return filterAndOrConnector.Or();
+        return connection.Or();
     }
 
     public static IQueryFilterable NotBetween<TClass, TPropertyType>(this IQueryFilterable filter,
@@ -104,12 +104,12 @@ public static class IQueryFilterableNotBetweenExtensions
         IFilterStatementOptions? options,
         Connector connector)
     {
-        var filterAndOrConnector = filter.Add<TPropertyType>(propertyExpression, new NotBetween(), value, options);
+        var connection = filter.Add<TPropertyType>(propertyExpression, new NotBetween(), value, options);
 
         if (connector != Connector.Or)
-            return filterAndOrConnector.And();
+            return connection.And();
 
-        return filterAndOrConnector.Or();
+        return connection.Or();
     }
 
     public static IQueryFilterable NotBetween<TPropertyType>(this IQueryFilterable filter,
